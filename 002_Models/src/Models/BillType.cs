@@ -1,0 +1,7 @@
+namespace Models
+{
+    public enum BillType
+    {
+        PhieuThu, PhieuChi, NhapVon, XuatVon
+    }
+}

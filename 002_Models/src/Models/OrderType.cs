@@ -1,0 +1,7 @@
+namespace Models
+{
+    public enum OrderType
+    {
+        NhapHang, XuatHang, BanLe, NhaSanXuat
+    }
+}

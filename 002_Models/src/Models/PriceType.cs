@@ -1,0 +1,10 @@
+namespace Models
+{
+    /// <summary>
+    /// Loại giá bán
+    /// </summary>
+    public enum PriceType
+    {
+        GiaNhap, GiaBanLe, GiaBanSi, GiaKhuyenMai
+    }
+}

@@ -1,0 +1,31 @@
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewComponents;
+using Microsoft.EntityFrameworkCore;
+using Models.Views;
+using Process;
+using static Common.GlobalEnums;
+using static Common.GlobalFunctions;
+
+namespace ObveNia.ViewComponents
+{
+    [ViewComponent]
+    public class CategoryProduct : ViewComponent
+    {
+        clsProduct clsProduct;
+        clsMenu clsMenu;
+        ManagerImage ManagerImage;
+        public CategoryProduct(IProduct product, IMenu menu, IManagerImage managerImage)
+        {
+            clsProduct = (clsProduct)product;
+            clsMenu = (clsMenu)menu;
+            ManagerImage = (ManagerImage)managerImage;
+        }
+        public IViewComponentResult Invoke(int idMenu = 1)
+        {
+            ViewModelCategoryProduct model = new ViewModelCategoryProduct(clsProduct, clsMenu, idMenu);
+            return View(model);
+        }
+
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Data;
+using Microsoft.EntityFrameworkCore;
+using Models;
+using Models.Views;
+
+namespace Process
+{
+    public class clsOrder : Common, IOrder
+    {
+        private clsProduct _clsProduct;
+        public clsOrder(ApplicationDbContext db, IProduct product) : base(db)
+        {
+            // The cast throws if another IProduct implementation is injected.
+            _clsProduct = (clsProduct)product;
+        }
+
+        public Order Insert(Order order)
+        {
+            _db.Orders.Add(order);
+            _db.SaveChanges();
+            return order;
+        }
+        public Order GetOrder(string idOrder)
+        {
+            Order item = null;
+            try
+            {
+                // First throws when no order matches, so the null check never fires and the catch
+                // returns null instead.
+                item = _db.Orders.Where(x => x.id == idOrder).First();
+                if (item != null)
+                {
+                    // Lines are loaded with products and their prices so totals can read prices
+                    // without further queries.
+                    item.orderProducts = _db.OrderProducts.Include(x => x.product).Include(x=> x.product.prices).Where(x => x.order.id == idOrder).ToList();
+                }
+                return item;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+        public List<ViewModelOrder> GetOrdersNhapHang()
+        {
+            var type = GetNameOrderType(OrderType.NhapHang);
+            List<ViewModelOrder> lists = new List<ViewModelOrder>();
+            // Newest orders come first; each total runs its own queries per order.
+            var orders = _db.Orders.Include(x => x.orderProducts).Include(x=> x.customer)
+                .Where(x => x.type == type).OrderByDescending(x=> x.createdAt).ToList();
+            foreach (var order in orders)
+            {
+                lists.Add(new ViewModelOrder
+                {
+                    order = order,
+                    tongTienDonHang = TongTienDonHang(order.id)
+                }) ;
+            }
+
+            return lists;
+        }
+
+        public double TongTienDonHang(string idOrder)
+        {
+            string price_type = "";
+            double tien = 0;
+            // First throws here for an unknown id rather than returning 0.
+            Order order = _db.Orders.Where(x => x.id == idOrder).First();
+            if (order != null)
+            {
+                if (order.type == GetNameOrderType(OrderType.NhapHang))
+                {
+                    // Only stock-in orders get a price type; for any other order the empty type
+                    // matches no price and First throws.
+                    price_type = GetNamePriceType(PriceType.GiaNhap);
+                }
+                var ordersProduct = _db.OrderProducts.Include(x => x.product).Include(x => x.product.prices)
+                    .Where(x => x.orderid == idOrder).ToList();
+                foreach (var item in ordersProduct)
+                {
+                    // The first price of that type is used, soft-deleted ones included, not the
+                    // line's own stored price.
+                    var price = item.product.prices.Where(x => x.type == price_type).First();
+                    // Each line adds TinhTien of quantity, price value and discount percent.
+                    tien += Common.TinhTien(item.quantity, price.value, price.percent);
+                }
+            }
+            return tien;
+        }
+
+        public Order OrderLast(string idCustomer)
+        {
+            // Without an ordering, which of the customer's orders comes back is not fixed.
+            var item = _db.Orders.Where(x => x.customer.id == idCustomer).FirstOrDefault();
+            return item;
+        }
+        public double TongTienTheoKhachHang(string idCustomer, OrderType type)
+        {
+            double tien = 0;
+            string order_type = GetNameOrderType(type);
+            var orders = _db.Orders.Where(x => x.customer.id == idCustomer && x.type == order_type).ToList();
+            foreach (var order in orders)
+            {
+                tien += TongTienDonHang(order.id);
+            }
+            return tien;
+        }
+
+        public Order Init(OrderType type, string id, string idCustomer, DateTime created_at, string status = "", string note = "")
+        {
+            Order oOrder = new Order();
+            // A generated id looks like "type_" plus the local timestamp; a given id is kept.
+            oOrder.id = string.IsNullOrEmpty(id) ? GetNameOrderType(type) + "_" + DateTime.Now.ToString("ddMMyyyyhhmmssff") : id;
+            oOrder.type = GetNameOrderType(type);
+            // Find returns null for an unknown customer, leaving the order without one.
+            oOrder.customer = _db.Customers.Find(new object[] {idCustomer});
+            oOrder.status = status;
+            oOrder.note = note;
+            oOrder.createdAt = created_at;
+            return oOrder;
+        }
+
+    }
+}
