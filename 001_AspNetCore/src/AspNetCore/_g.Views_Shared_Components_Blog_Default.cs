@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_Shared_Components_Blog_Default), @"mvc.1.0.view", @"/Views/Shared/Components/Blog/Default.cshtml")]
 #pragma warning disable 1591
 
 namespace AspNetCore
@@ -7,11 +8,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
-#line 1 "/Views/_ViewImports.cshtml"
-using ObveNia.Views;
-
-#line default
-#line hidden
 #line 1 "/Views/Shared/Components/Blog/Default.cshtml"
 using ObveNia.ViewComponents;
 

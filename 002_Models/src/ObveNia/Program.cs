@@ -1,5 +1,7 @@
+using Data;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using Process;
@@ -10,7 +12,17 @@ namespace ObveNia
     {
         public static void Main(string[] args)
         {
-            CreateHostBuilder(args).Build().Run();
+            Init(CreateHostBuilder(args).Build()).Run();
+        }
+
+        public static IHost Init(IHost host)
+        {
+            using (var scope = host.Services.CreateScope())
+            {
+                scope.ServiceProvider.GetRequiredService<ApplicationDbContext>().Database.EnsureCreated();
+                new initData().init(scope.ServiceProvider.GetRequiredService<IWebHostEnvironment>().WebRootPath);
+            }
+            return host;
         }
 
         public static IHostBuilder CreateHostBuilder(string[] args) =>

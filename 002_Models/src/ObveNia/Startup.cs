@@ -23,8 +23,16 @@ namespace ObveNia
 
         public void ConfigureServices(IServiceCollection services)
         {
-            services.AddDbContext<ApplicationDbContext>(
-               options => options.UseSqlServer(Configuration.GetConnectionString("DefaultConnection")), ServiceLifetime.Scoped, ServiceLifetime.Scoped);
+            if (Configuration["DatabaseProvider"] == "Sqlite")
+            {
+                services.AddDbContext<ApplicationDbContext>(
+                   options => options.UseSqlite(Configuration.GetConnectionString("DefaultConnection")), ServiceLifetime.Scoped, ServiceLifetime.Scoped);
+            }
+            else
+            {
+                services.AddDbContext<ApplicationDbContext>(
+                   options => options.UseSqlServer(Configuration.GetConnectionString("DefaultConnection")), ServiceLifetime.Scoped, ServiceLifetime.Scoped);
+            }
 
             services.AddDefaultIdentity<IdentityUser>(options => options.SignIn.RequireConfirmedAccount = true).AddEntityFrameworkStores<ApplicationDbContext>();
 

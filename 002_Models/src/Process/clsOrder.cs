@@ -23,6 +23,21 @@ namespace Process
             _db.SaveChanges();
             return order;
         }
+        public Order Edit(Order order)
+        {
+            _db.Entry(order).State = EntityState.Modified;
+            _db.SaveChanges();
+            return order;
+        }
+        public void Delete(int id)
+        {
+            var order = _db.Orders.Find(id.ToString());
+            if (order != null)
+            {
+                _db.Orders.Remove(order);
+                _db.SaveChanges();
+            }
+        }
         public Order GetOrder(string idOrder)
         {
             Order item = null;

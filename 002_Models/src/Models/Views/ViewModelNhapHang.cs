@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Process;
-using static Process.CommonConnection;
 using Microsoft.EntityFrameworkCore;
 
 namespace Models.Views

@@ -4,7 +4,6 @@ using Process;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using static Process.CommonConnection;
 
 namespace Models.Views
 {

@@ -3,9 +3,7 @@ using Microsoft.AspNetCore.Mvc.ViewComponents;
 using Process;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc.Rendering;
-using static Common.GlobalEnums;
 using Microsoft.EntityFrameworkCore;
-using static Common.GlobalFunctions;
 using Microsoft.AspNetCore.Http;
 using Models.Views;
 

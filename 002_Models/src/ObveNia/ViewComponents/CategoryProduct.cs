@@ -4,8 +4,6 @@ using Microsoft.AspNetCore.Mvc.ViewComponents;
 using Microsoft.EntityFrameworkCore;
 using Models.Views;
 using Process;
-using static Common.GlobalEnums;
-using static Common.GlobalFunctions;
 
 namespace ObveNia.ViewComponents
 {

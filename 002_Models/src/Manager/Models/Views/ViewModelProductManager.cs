@@ -19,7 +19,7 @@ namespace Manager.Models.Views
         {
 
         }
-        public ViewModelProductManager(Process.clsPrice _clsPrice, Process.clsProduct _clsProduct, string idProduct, Process.ManagerImage managerImage) : base(_clsPrice, _clsProduct, idProduct, managerImage)
+        public ViewModelProductManager(Process.clsPrice _clsPrice, Process.clsProduct _clsProduct, string idProduct, Process.ManagerImage managerImage) : base(_clsPrice, _clsProduct, idProduct)
         {
         }
         public void InitProducer(clsCustomer cls)

@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Hosting;
+using ObveNia;
+using Xunit;
+
+namespace ObveNia.Tests
+{
+    /// <summary>
+    /// The real site in memory, on a SQLite file and a copy of wwwroot in a temp folder that is
+    /// also the working folder, so that a run leaves the source tree as it was.
+    /// </summary>
+    public class SiteFactory : WebApplicationFactory<Program>
+    {
+        public string Root { get; } = Path.Combine(Path.GetTempPath(), "obvenia-" + Guid.NewGuid().ToString("N"));
+
+        public SiteFactory()
+        {
+            var source = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(source, "002_Models")))
+            {
+                source = Path.GetDirectoryName(source);
+            }
+            Copy(Path.Combine(source, "002_Models", "src", "ObveNia", "wwwroot"), Path.Combine(Root, "wwwroot"));
+            Directory.SetCurrentDirectory(Root);
+            Environment.SetEnvironmentVariable("ASPNETCORE_TEST_CONTENTROOT_OBVENIA", Root);
+        }
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (var file in Directory.GetFiles(from))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            }
+            foreach (var folder in Directory.GetDirectories(from))
+            {
+                Copy(folder, Path.Combine(to, Path.GetFileName(folder)));
+            }
+        }
+
+        protected override void ConfigureWebHost(IWebHostBuilder builder)
+        {
+            builder.UseSetting("DatabaseProvider", "Sqlite");
+            builder.UseSetting("ConnectionStrings:DefaultConnection", "Data Source=" + Path.Combine(Root, "test.db"));
+        }
+
+        protected override IHost CreateHost(IHostBuilder builder)
+        {
+            return Program.Init(base.CreateHost(builder));
+        }
+
+        /// <summary>
+        /// The antiforgery token of the first form on a page, as a browser posts it back.
+        /// </summary>
+        public static async Task<string> Token(HttpClient client, string url)
+        {
+            var html = await client.GetStringAsync(url);
+            return Regex.Match(html, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            try
+            {
+                Directory.Delete(Root, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+    }
+
+    [CollectionDefinition("site")]
+    public class SiteCollection : ICollectionFixture<SiteFactory>
+    {
+    }
+}
