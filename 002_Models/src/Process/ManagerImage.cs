@@ -47,8 +47,8 @@ namespace Process
             }
 
             // The link is site-relative with forward slashes; it is mapped back under wwwroot with
-            // Windows separators.
-            string pathForm = "wwwroot" + linkImageMain.Replace("/", "\\");
+            // the platform's separators.
+            string pathForm = "wwwroot" + linkImageMain.Replace('/', Path.DirectorySeparatorChar);
             FileInfo file = new FileInfo(EnsureInside("wwwroot", pathForm));
             string pathTo = Path.Combine(path, file.Name);
             // CopyTo throws if the target exists; this can happen when the source file name does

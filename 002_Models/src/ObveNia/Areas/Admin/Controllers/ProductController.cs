@@ -137,7 +137,7 @@ namespace ObveNia.Areas.Admin.Controllers
                 {
                     imageManager.SaveImage(model.product.id, model.image);
                 }
-                else if (model.linkImageMain != "/images/image.png")
+                else if (model.linkImageMain != CommonImage.imageDefault)
                 {
                     imageManager.CopyImage(model.product.id, model.linkImageMain);
                 }

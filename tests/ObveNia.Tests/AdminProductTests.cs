@@ -1,0 +1,173 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Data;
+using Microsoft.Extensions.DependencyInjection;
+using Models;
+using Models.Views;
+using Newtonsoft.Json.Linq;
+using Process;
+using Xunit;
+
+namespace ObveNia.Tests
+{
+    [Collection("site")]
+    public class AdminProductTests
+    {
+        private readonly SiteFactory site;
+        private readonly HttpClient client;
+
+        public AdminProductTests(SiteFactory site)
+        {
+            this.site = site;
+            client = site.CreateClient();
+        }
+
+        /// <summary>
+        /// Posts the ManagerProduct form of a page as a browser does: its own fields, overridden by
+        /// the given ones, multipart, with an image where one is given.
+        /// </summary>
+        private async Task<HttpResponseMessage> PostForm(string url, Dictionary<string, string> fields, byte[] image = null)
+        {
+            var html = await client.GetStringAsync(url);
+            var form = new MultipartFormDataContent();
+            var values = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(html, "<input[^>]*name=\"([^\"]+)\"[^>]*value=\"([^\"]*)\""))
+            {
+                values.TryAdd(input.Groups[1].Value, WebUtility.HtmlDecode(input.Groups[2].Value));
+            }
+            values.Remove("product.isSale");
+            foreach (Match select in Regex.Matches(html, "(?s)<select[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>"))
+            {
+                var option = Regex.Match(select.Groups[2].Value, "<option[^>]*selected[^>]*>");
+                values[select.Groups[1].Value] = Regex.Match(option.Success ? option.Value : select.Groups[2].Value, "value=\"([^\"]*)\"").Groups[1].Value;
+            }
+            foreach (Match textarea in Regex.Matches(html, "(?s)<textarea[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</textarea>"))
+            {
+                values[textarea.Groups[1].Value] = WebUtility.HtmlDecode(textarea.Groups[2].Value.Trim());
+            }
+            foreach (var field in fields)
+            {
+                values[field.Key] = field.Value;
+            }
+            foreach (var value in values)
+            {
+                form.Add(new StringContent(value.Value), value.Key);
+            }
+            if (image != null)
+            {
+                form.Add(new ByteArrayContent(image), "image", "anh.png");
+            }
+            return await client.PostAsync(url, form);
+        }
+
+        private string ProductId(string name)
+        {
+            using (var scope = site.Services.CreateScope())
+            {
+                return scope.ServiceProvider.GetRequiredService<ApplicationDbContext>().Products.Single(x => x.name == name).id;
+            }
+        }
+
+        private async Task<string> Create(string name)
+        {
+            var response = await PostForm("/Admin/Product/Create", new Dictionary<string, string>
+            {
+                ["product.name"] = name,
+                ["product.unit"] = "Hộp",
+                ["product.producer.id"] = "NhaSanXuat",
+                ["product.menu.id"] = "2",
+                ["giaNhap.value"] = "40000",
+                ["giaBanLe.value"] = "55000",
+            }, File.ReadAllBytes("wwwroot/Images/image.png"));
+            Assert.Equal("/Admin/Product", response.RequestMessage.RequestUri.AbsolutePath);
+            return ProductId(name);
+        }
+
+        [Fact]
+        public async Task CreateSavesProductWithImageAndPrices()
+        {
+            var id = await Create("Hộp cơm giữ nhiệt");
+            var list = WebUtility.HtmlDecode(await client.GetStringAsync("/Admin/Product"));
+            Assert.Matches($"/Images/Products/{id}/main.png\"[^<]*</td>\\s*<td>{id}</td>\\s*<td>Hộp cơm giữ nhiệt</td>\\s*<td>Nồi chảo</td>\\s*<td>40,000</td>\\s*<td>55,000</td>", list);
+        }
+
+        [Fact]
+        public async Task EditChangesNameAndPrices()
+        {
+            var id = await Create("Bình nước");
+            await PostForm($"/Admin/Product/Edit?idProduct={id}", new Dictionary<string, string>
+            {
+                ["product.name"] = "Bình nước thủy tinh",
+                ["giaNhap.value"] = "61000",
+                ["giaBanLe.value"] = "79000",
+            });
+            var list = WebUtility.HtmlDecode(await client.GetStringAsync("/Admin/Product"));
+            Assert.Matches($"<td>{id}</td>\\s*<td>Bình nước thủy tinh</td>\\s*<td>Nồi chảo</td>\\s*<td>61,000</td>\\s*<td>79,000</td>", list);
+        }
+
+        [Fact]
+        public async Task CopyMakesNewProductWithImageAndStock()
+        {
+            var id = await Create("Khay đá");
+            await PostForm($"/Admin/Product/Copy?idProduct={id}", new Dictionary<string, string>
+            {
+                ["product.name"] = "Khay đá lớn",
+                ["soLuongTon"] = "7",
+            });
+            var copy = ProductId("Khay đá lớn");
+            Assert.NotEqual(id, copy);
+            Assert.True(File.Exists($"wwwroot/Images/Products/{copy}/main.png"));
+            using (var scope = site.Services.CreateScope())
+            {
+                var model = scope.ServiceProvider.GetRequiredService<IProduct>().Detail(copy);
+                Assert.Equal(40000, model.giaNhap.value);
+                Assert.Equal(55000, model.giaBanLe.value);
+                Assert.Equal(7, model.soLuongTon);
+                Assert.Equal($"/Images/Products/{copy}/main.png", model.linkImageMain);
+            }
+        }
+
+        [Fact]
+        public async Task AutoCompleteFindsByIdOrName()
+        {
+            var id = await Create("Muỗng inox");
+            var byName = JArray.Parse(await client.GetStringAsync("/Admin/Product/AutoComplete?Prefix=" + WebUtility.UrlEncode("Muỗng")));
+            var found = Assert.Single(byName);
+            Assert.Equal(id, (string)found["id"]);
+            Assert.Equal("55,000", (string)found["prize"]);
+            Assert.Equal("40,000", (string)found["prizeNhap"]);
+            Assert.Equal("Hộp", (string)found["unit"]);
+            Assert.Equal(id, (string)JArray.Parse(await client.GetStringAsync("/Admin/Product/AutoComplete?Prefix=" + id))[0]["id"]);
+        }
+
+        [Fact]
+        public void StockCountsPurchaseLinesOfEachProduct()
+        {
+            using (var scope = site.Services.CreateScope())
+            {
+                var products = (clsProduct)scope.ServiceProvider.GetRequiredService<IProduct>();
+                var lines = (clsOrderProduct)scope.ServiceProvider.GetRequiredService<IOrderProduct>();
+                var orders = (clsOrder)scope.ServiceProvider.GetRequiredService<IOrder>();
+                var a = products.Insert(new Product { id = "TON_A", name = "Tồn A", producer = new Customer { id = "NhaSanXuat" }, menu = new Menu { id = 2 } });
+                var b = products.Insert(new Product { id = "TON_B", name = "Tồn B", producer = new Customer { id = "NhaSanXuat" }, menu = new Menu { id = 2 } });
+                foreach (var quantity in new[] { 3, 4 })
+                {
+                    var order = orders.Init(OrderType.NhapHang, "", "NhaCungCap", System.DateTime.Now);
+                    order.id += "_" + quantity;
+                    lines.Insert(order, new List<ViewModelOrderProductInput>
+                    {
+                        new ViewModelOrderProductInput { id = a.id, quantity = quantity, expiry = "" },
+                        new ViewModelOrderProductInput { id = b.id, quantity = 10, expiry = "" }
+                    });
+                }
+                Assert.Equal(7, products.GetSoLuongTon(a.id));
+                Assert.Equal(20, products.GetSoLuongTon(b.id));
+            }
+        }
+    }
+}
