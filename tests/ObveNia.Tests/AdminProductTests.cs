@@ -155,6 +155,10 @@ namespace ObveNia.Tests
                 var orders = (clsOrder)scope.ServiceProvider.GetRequiredService<IOrder>();
                 var a = products.Insert(new Product { id = "TON_A", name = "Tồn A", producer = new Customer { id = "NhaSanXuat" }, menu = new Menu { id = 2 } });
                 var b = products.Insert(new Product { id = "TON_B", name = "Tồn B", producer = new Customer { id = "NhaSanXuat" }, menu = new Menu { id = 2 } });
+                foreach (var product in new[] { a, b })
+                {
+                    scope.ServiceProvider.GetRequiredService<IPrice>().Insert(new Price { productid = product.id, type = "GiaNhap", value = 1000 });
+                }
                 foreach (var quantity in new[] { 3, 4 })
                 {
                     var order = orders.Init(OrderType.NhapHang, "", "NhaCungCap", System.DateTime.Now);
