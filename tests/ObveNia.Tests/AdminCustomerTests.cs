@@ -14,15 +14,10 @@ using Xunit;
 namespace ObveNia.Tests
 {
     [Collection("site")]
-    public class AdminCustomerTests
+    public class AdminCustomerTests : SiteTest
     {
-        private readonly SiteFactory site;
-        private readonly HttpClient client;
-
-        public AdminCustomerTests(SiteFactory site)
+        public AdminCustomerTests(SiteFactory site) : base(site)
         {
-            this.site = site;
-            client = site.CreateClient();
         }
 
         /// <summary>

@@ -12,15 +12,10 @@ using Xunit;
 namespace ObveNia.Tests
 {
     [Collection("site")]
-    public class AdminMenuTests
+    public class AdminMenuTests : SiteTest
     {
-        private readonly SiteFactory site;
-        private readonly HttpClient client;
-
-        public AdminMenuTests(SiteFactory site)
+        public AdminMenuTests(SiteFactory site) : base(site)
         {
-            this.site = site;
-            client = site.CreateClient();
         }
 
         private async Task Post(string page, string action, Dictionary<string, string> fields, byte[] image = null)

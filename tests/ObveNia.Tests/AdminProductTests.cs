@@ -16,15 +16,10 @@ using Xunit;
 namespace ObveNia.Tests
 {
     [Collection("site")]
-    public class AdminProductTests
+    public class AdminProductTests : SiteTest
     {
-        private readonly SiteFactory site;
-        private readonly HttpClient client;
-
-        public AdminProductTests(SiteFactory site)
+        public AdminProductTests(SiteFactory site) : base(site)
         {
-            this.site = site;
-            client = site.CreateClient();
         }
 
         /// <summary>

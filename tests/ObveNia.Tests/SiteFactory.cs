@@ -77,6 +77,22 @@ namespace ObveNia.Tests
         }
     }
 
+    /// <summary>
+    /// A test class of the one site that all the tests share.
+    /// </summary>
+    [Collection("site")]
+    public abstract class SiteTest
+    {
+        protected readonly SiteFactory site;
+        protected readonly HttpClient client;
+
+        protected SiteTest(SiteFactory site)
+        {
+            this.site = site;
+            client = site.CreateClient();
+        }
+    }
+
     [CollectionDefinition("site")]
     public class SiteCollection : ICollectionFixture<SiteFactory>
     {

@@ -12,19 +12,15 @@ using Xunit;
 namespace ObveNia.Tests
 {
     [Collection("site")]
-    public class SiteTests
+    public class SiteTests : SiteTest
     {
-        private readonly SiteFactory site;
-
-        public SiteTests(SiteFactory site)
+        public SiteTests(SiteFactory site) : base(site)
         {
-            this.site = site;
         }
 
         [Fact]
         public async Task StartSeedsCustomersAndMenus()
         {
-            var client = site.CreateClient();
             var supplier = JObject.Parse(await client.GetStringAsync("/Admin/Customer/Get?id=NhaCungCap"));
             Assert.Equal("NhaCungCap", (string)supplier["id"]);
             Assert.Equal("NhaCungCap", (string)supplier["type"]);
@@ -46,7 +42,6 @@ namespace ObveNia.Tests
         [Fact]
         public async Task FileConnectorOpensAndListsWhatItMakes()
         {
-            var client = site.CreateClient();
             var open = JObject.Parse(await client.GetStringAsync("/el-finder-file-system/connector?cmd=open&target=&init=1"));
             Assert.Equal("Files", (string)open["cwd"]["name"]);
             var root = (string)open["cwd"]["hash"];

@@ -13,13 +13,10 @@ using Xunit;
 namespace ObveNia.Tests
 {
     [Collection("site")]
-    public class StorefrontTests
+    public class StorefrontTests : SiteTest
     {
-        private readonly SiteFactory site;
-
-        public StorefrontTests(SiteFactory site)
+        public StorefrontTests(SiteFactory site) : base(site)
         {
-            this.site = site;
         }
 
         /// <summary>
@@ -52,7 +49,7 @@ namespace ObveNia.Tests
         public async Task HomeShowsMenuBannerBlogBestSellersAndCategories()
         {
             var (parent, product) = AddProduct("Ấm siêu tốc");
-            var html = await site.CreateClient().GetStringAsync("/");
+            var html = await client.GetStringAsync("/");
             Assert.Contains($"href=\"/Product/List?idCategory={parent.id}\"", html);
             Assert.Contains("pos-slideshow", html);
             Assert.Contains("home_blog_post_area", html);
@@ -64,7 +61,6 @@ namespace ObveNia.Tests
         public async Task CategoryListsProductsOfItsSubcategoriesAndOpensDetail()
         {
             var (parent, product) = AddProduct("Chảo chống dính");
-            var client = site.CreateClient();
             var list = await client.GetStringAsync($"/Product/List?idCategory={parent.id}");
             Assert.Contains(parent.name, WebUtility.HtmlDecode(list));
             Assert.Contains($"href=\"/Product/Detail/{product.id}\"", list);
@@ -81,7 +77,6 @@ namespace ObveNia.Tests
         [Fact]
         public async Task AccountRegistersConfirmsAndLogsIn()
         {
-            var client = site.CreateClient();
             var form = new Dictionary<string, string>
             {
                 ["Input.Email"] = "khach@example.com",
