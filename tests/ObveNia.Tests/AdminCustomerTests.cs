@@ -27,13 +27,7 @@ namespace ObveNia.Tests
         {
             var html = await client.GetStringAsync(partial);
             var action = Regex.Match(html, "<form[^>]*action=\"([^\"]+)\"").Groups[1].Value;
-            var values = Regex.Matches(html, "<input[^>]*name=\"([^\"]+)\"[^>]*value=\"([^\"]*)\"")
-                .ToDictionary(x => x.Groups[1].Value, x => WebUtility.HtmlDecode(x.Groups[2].Value));
-            foreach (var field in fields)
-            {
-                values[field.Key] = field.Value;
-            }
-            (await client.PostAsync(action, new FormUrlEncodedContent(values))).EnsureSuccessStatusCode();
+            (await client.PostAsync(action, new FormUrlEncodedContent(SiteFactory.Fields(html, fields)))).EnsureSuccessStatusCode();
         }
 
         [Fact]

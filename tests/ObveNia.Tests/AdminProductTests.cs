@@ -30,25 +30,7 @@ namespace ObveNia.Tests
         {
             var html = await client.GetStringAsync(url);
             var form = new MultipartFormDataContent();
-            var values = new Dictionary<string, string>();
-            foreach (Match input in Regex.Matches(html, "<input[^>]*name=\"([^\"]+)\"[^>]*value=\"([^\"]*)\""))
-            {
-                values.TryAdd(input.Groups[1].Value, WebUtility.HtmlDecode(input.Groups[2].Value));
-            }
-            values.Remove("product.isSale");
-            foreach (Match select in Regex.Matches(html, "(?s)<select[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>"))
-            {
-                var option = Regex.Match(select.Groups[2].Value, "<option[^>]*selected[^>]*>");
-                values[select.Groups[1].Value] = Regex.Match(option.Success ? option.Value : select.Groups[2].Value, "value=\"([^\"]*)\"").Groups[1].Value;
-            }
-            foreach (Match textarea in Regex.Matches(html, "(?s)<textarea[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</textarea>"))
-            {
-                values[textarea.Groups[1].Value] = WebUtility.HtmlDecode(textarea.Groups[2].Value.Trim());
-            }
-            foreach (var field in fields)
-            {
-                values[field.Key] = field.Value;
-            }
+            var values = SiteFactory.Fields(html, fields);
             foreach (var value in values)
             {
                 form.Add(new StringContent(value.Value), value.Key);

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -62,6 +64,34 @@ namespace ObveNia.Tests
         {
             var html = await client.GetStringAsync(url);
             return Regex.Match(html, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+        }
+
+        /// <summary>
+        /// The fields that a browser posts from the form of a page (inputs with a value, the chosen
+        /// or first option of each select, textareas; no unchecked checkbox), then the given ones.
+        /// </summary>
+        public static Dictionary<string, string> Fields(string html, Dictionary<string, string> given)
+        {
+            var values = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(html, "<input[^>]*name=\"([^\"]+)\"[^>]*value=\"([^\"]*)\""))
+            {
+                values.TryAdd(input.Groups[1].Value, WebUtility.HtmlDecode(input.Groups[2].Value));
+            }
+            values.Remove("product.isSale");
+            foreach (Match select in Regex.Matches(html, "(?s)<select[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>"))
+            {
+                var option = Regex.Match(select.Groups[2].Value, "<option[^>]*selected[^>]*>");
+                values[select.Groups[1].Value] = Regex.Match(option.Success ? option.Value : select.Groups[2].Value, "value=\"([^\"]*)\"").Groups[1].Value;
+            }
+            foreach (Match textarea in Regex.Matches(html, "(?s)<textarea[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</textarea>"))
+            {
+                values[textarea.Groups[1].Value] = WebUtility.HtmlDecode(textarea.Groups[2].Value.Trim());
+            }
+            foreach (var field in given)
+            {
+                values[field.Key] = field.Value;
+            }
+            return values;
         }
 
         protected override void Dispose(bool disposing)
