@@ -110,6 +110,28 @@ namespace ObveNia.Tests
         }
 
         [Fact]
+        public async Task EditAndCopyWithoutNameShowFormAgain()
+        {
+            var id = await Create("Nồi hấp");
+            var rows = Regex.Matches(await client.GetStringAsync("/Admin/Product"), "<tr>").Count;
+            foreach (var action in new[] { "Edit", "Copy" })
+            {
+                var response = await PostForm($"/Admin/Product/{action}?idProduct={id}", new Dictionary<string, string>
+                {
+                    ["product.name"] = "",
+                    ["giaNhap.value"] = "1000",
+                });
+                var html = WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync());
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                Assert.Matches("validation-summary-errors[^>]*>\\s*<ul>\\s*<li>Nhập tên sản phẩm/dịch vụ</li>", html);
+                Assert.Contains("name=\"product.name\"", html);
+            }
+            var list = WebUtility.HtmlDecode(await client.GetStringAsync("/Admin/Product"));
+            Assert.Matches($"<td>{id}</td>\\s*<td>Nồi hấp</td>\\s*<td>Nồi chảo</td>\\s*<td>40,000</td>", list);
+            Assert.Equal(rows, Regex.Matches(list, "<tr>").Count);
+        }
+
+        [Fact]
         public async Task AutoCompleteFindsByIdOrName()
         {
             var id = await Create("Muỗng inox");

@@ -100,6 +100,8 @@ namespace ObveNia.Areas.Admin.Controllers
             {
                 _clsProduct._db.Database.RollbackTransaction();
             }
+            model.InitCategorys(_clsMenu);
+            model.InitProducer(_clsCustomer);
             return View(model);
         }
         public ActionResult Copy(string idProduct)
@@ -147,7 +149,9 @@ namespace ObveNia.Areas.Admin.Controllers
             {
                 _clsProduct._db.Database.RollbackTransaction();
             }
-            return View(model);
+            model.InitCategorys(_clsMenu);
+            model.InitProducer(_clsCustomer);
+            return View("Create", model);
         }
         public JsonResult AutoComplete(string Prefix)
         {
