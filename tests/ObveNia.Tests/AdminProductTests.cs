@@ -112,7 +112,7 @@ namespace ObveNia.Tests
         [Fact]
         public async Task EditAndCopyWithoutNameShowFormAgain()
         {
-            var id = await Create("Nồi hấp");
+            var id = await Create("Nồi áp suất");
             var rows = Regex.Matches(await client.GetStringAsync("/Admin/Product"), "<tr>").Count;
             foreach (var action in new[] { "Edit", "Copy" })
             {
@@ -127,7 +127,7 @@ namespace ObveNia.Tests
                 Assert.Contains("name=\"product.name\"", html);
             }
             var list = WebUtility.HtmlDecode(await client.GetStringAsync("/Admin/Product"));
-            Assert.Matches($"<td>{id}</td>\\s*<td>Nồi hấp</td>\\s*<td>Nồi chảo</td>\\s*<td>40,000</td>", list);
+            Assert.Matches($"<td>{id}</td>\\s*<td>Nồi áp suất</td>\\s*<td>Nồi chảo</td>\\s*<td>40,000</td>", list);
             Assert.Equal(rows, Regex.Matches(list, "<tr>").Count);
         }
 
