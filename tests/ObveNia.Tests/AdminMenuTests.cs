@@ -20,17 +20,8 @@ namespace ObveNia.Tests
 
         private async Task Post(string page, string action, Dictionary<string, string> fields, byte[] image = null)
         {
-            var form = new MultipartFormDataContent();
             fields["__RequestVerificationToken"] = await SiteFactory.Token(client, page);
-            foreach (var field in fields)
-            {
-                form.Add(new StringContent(field.Value), field.Key);
-            }
-            if (image != null)
-            {
-                form.Add(new ByteArrayContent(image), "fileImage", "menu.png");
-            }
-            (await client.PostAsync(action, form)).EnsureSuccessStatusCode();
+            (await client.PostAsync(action, SiteFactory.Multipart(fields, "fileImage", "menu.png", image))).EnsureSuccessStatusCode();
         }
 
         private Menu Find(string name)

@@ -29,17 +29,7 @@ namespace ObveNia.Tests
         private async Task<HttpResponseMessage> PostForm(string url, Dictionary<string, string> fields, byte[] image = null)
         {
             var html = await client.GetStringAsync(url);
-            var form = new MultipartFormDataContent();
-            var values = SiteFactory.Fields(html, fields);
-            foreach (var value in values)
-            {
-                form.Add(new StringContent(value.Value), value.Key);
-            }
-            if (image != null)
-            {
-                form.Add(new ByteArrayContent(image), "image", "anh.png");
-            }
-            return await client.PostAsync(url, form);
+            return await client.PostAsync(url, SiteFactory.Multipart(SiteFactory.Fields(html, fields), "image", "anh.png", image));
         }
 
         private string ProductId(string name)

@@ -94,6 +94,23 @@ namespace ObveNia.Tests
             return values;
         }
 
+        /// <summary>
+        /// The fields as a browser posts a form with a file input, with an image where one is given.
+        /// </summary>
+        public static MultipartFormDataContent Multipart(Dictionary<string, string> fields, string imageField, string imageName, byte[] image)
+        {
+            var form = new MultipartFormDataContent();
+            foreach (var field in fields)
+            {
+                form.Add(new StringContent(field.Value), field.Key);
+            }
+            if (image != null)
+            {
+                form.Add(new ByteArrayContent(image), imageField, imageName);
+            }
+            return form;
+        }
+
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
