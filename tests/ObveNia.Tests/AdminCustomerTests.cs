@@ -56,7 +56,7 @@ namespace ObveNia.Tests
         }
 
         [Fact]
-        public void CustomerTotalsCountPurchaseOrdersOnly()
+        public void CustomerTotalsCountOrdersOfOneTypeAtTheirLinePrices()
         {
             using (var scope = site.Services.CreateScope())
             {
@@ -66,19 +66,20 @@ namespace ObveNia.Tests
                 var supplier = customers.Insert(new Customer { id = "NCC_TONG", name = "Nhà cung cấp có đơn", type = "NhaCungCap" });
                 var idle = customers.Insert(new Customer { id = "NCC_TRONG", name = "Nhà cung cấp chưa có đơn", type = "NhaCungCap" });
                 services.GetRequiredService<IProduct>().Insert(new Product { id = "SP_TONG", name = "Nồi hấp", producer = new Customer { id = "NhaSanXuat" }, menu = new Menu { id = 2 } });
-                services.GetRequiredService<IPrice>().Insert(new Price { productid = "SP_TONG", type = "GiaNhap", value = 100, percent = 10 });
-                var created = new DateTime(2026, 3, 5);
-                foreach (var id in new[] { "NH_TONG_1", "NH_TONG_2" })
+                services.GetRequiredService<IPrice>().Insert(new Price { productid = "SP_TONG", type = "GiaNhap", value = 50 });
+                var orderLines = new List<(string, OrderType, DateTime)> { ("NH_TONG_1", OrderType.NhapHang, new DateTime(2026, 3, 5)), ("NH_TONG_2", OrderType.NhapHang, new DateTime(2026, 3, 6)), ("XH_TONG", OrderType.XuatHang, new DateTime(2026, 3, 1)) };
+                foreach (var (id, type, created) in orderLines)
                 {
-                    services.GetRequiredService<IOrderProduct>().Insert(orders.Init(OrderType.NhapHang, id, supplier.id, created), new List<ViewModelOrderProductInput>
+                    services.GetRequiredService<IOrderProduct>().Insert(orders.Init(type, id, supplier.id, created), new List<ViewModelOrderProductInput>
                     {
-                        new ViewModelOrderProductInput { id = "SP_TONG", quantity = 2, price = 999, expiry = "" }
+                        new ViewModelOrderProductInput { id = "SP_TONG", quantity = 2, price = 100, percent = 10, expiry = "" }
                     });
                 }
 
                 var withOrders = new ViewModelCustomer(supplier, OrderType.NhapHang, orders);
-                Assert.Equal(created, withOrders.giaoDichCuoi);
-                Assert.Equal(440, withOrders.tongTien);
+                Assert.Equal(new DateTime(2026, 3, 6), withOrders.giaoDichCuoi);
+                Assert.Equal(360, withOrders.tongTien);
+                Assert.Equal(180, new ViewModelCustomer(supplier, OrderType.XuatHang, orders).tongTien);
                 Assert.Equal(0, new ViewModelCustomer(supplier, OrderType.BanLe, orders).tongTien);
 
                 var without = new ViewModelCustomer(idle, OrderType.NhapHang, orders);

@@ -26,10 +26,10 @@ namespace ObveNia.Tests
         /// Posts the ManagerProduct form of a page as a browser does: its own fields, overridden by
         /// the given ones, multipart, with an image where one is given.
         /// </summary>
-        private async Task<HttpResponseMessage> PostForm(string url, Dictionary<string, string> fields, byte[] image = null)
+        private async Task<HttpResponseMessage> PostForm(string url, Dictionary<string, string> fields, byte[] image = null, string imageName = "anh.png")
         {
             var html = await client.GetStringAsync(url);
-            return await client.PostAsync(url, SiteFactory.Multipart(SiteFactory.Fields(html, fields), "image", "anh.png", image));
+            return await client.PostAsync(url, SiteFactory.Multipart(SiteFactory.Fields(html, fields), "image", imageName, image));
         }
 
         private string ProductId(string name)
@@ -61,6 +61,10 @@ namespace ObveNia.Tests
             var id = await Create("Hộp cơm giữ nhiệt");
             var list = WebUtility.HtmlDecode(await client.GetStringAsync("/Admin/Product"));
             Assert.Matches($"/Images/Products/{id}/main.png\"[^<]*</td>\\s*<td>{id}</td>\\s*<td>Hộp cơm giữ nhiệt</td>\\s*<td>Nồi chảo</td>\\s*<td>40,000</td>\\s*<td>55,000</td>", list);
+
+            var text = await PostForm($"/Admin/Product/Edit?idProduct={id}", new Dictionary<string, string>(), System.Text.Encoding.UTF8.GetBytes("ghi chú"), "ghi-chu.txt");
+            Assert.Contains("Chỉ nhận tệp ảnh", WebUtility.HtmlDecode(await text.Content.ReadAsStringAsync()));
+            Assert.Equal(new[] { "main.png" }, Directory.GetFiles($"wwwroot/Images/Products/{id}").Select(Path.GetFileName));
         }
 
         [Fact]
@@ -100,11 +104,11 @@ namespace ObveNia.Tests
         }
 
         [Fact]
-        public async Task EditAndCopyWithoutNameShowFormAgain()
+        public async Task CreateEditAndCopyWithoutNameShowFormAgain()
         {
             var id = await Create("Nồi áp suất");
             var rows = Regex.Matches(await client.GetStringAsync("/Admin/Product"), "<tr>").Count;
-            foreach (var action in new[] { "Edit", "Copy" })
+            foreach (var action in new[] { "Create", "Edit", "Copy" })
             {
                 var response = await PostForm($"/Admin/Product/{action}?idProduct={id}", new Dictionary<string, string>
                 {

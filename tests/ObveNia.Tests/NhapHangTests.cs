@@ -55,12 +55,12 @@ namespace ObveNia.Tests
             }
             Assert.Equal("Đã nhập", await Save("", new[]
             {
-                new { id = "NH_A", name = "A", quantity = 3, price = 1000, percent = 10, unit = "Thùng", expiry = "31/12/2027" },
-                new { id = "NH_B", name = "B", quantity = 5, price = 1000, percent = 10, unit = "Thùng", expiry = "" }
+                new { id = "NH_A", name = "A", quantity = 3, price = 1200, percent = 10, unit = "Thùng", expiry = "31/12/2027" },
+                new { id = "NH_B", name = "B", quantity = 5, price = 1200, percent = 10, unit = "Thùng", expiry = "" }
             }));
             var list = WebUtility.HtmlDecode(await client.GetStringAsync("/NhapHang"));
             var orderId = Regex.Match(list, "<td>(NhapHang_[0-9]+)</td>").Groups[1].Value;
-            Assert.Matches($"<td>{orderId}</td>\\s*<td>-</td>\\s*<td>01/06/2026</td>\\s*<td>Nhập đầu tháng</td>\\s*<td>Đã nhập</td>\\s*<td>8,800</td>", list);
+            Assert.Matches($"<td>{orderId}</td>\\s*<td>-</td>\\s*<td>01/06/2026</td>\\s*<td>Nhập đầu tháng</td>\\s*<td>Đã nhập</td>\\s*<td>8,640</td>", list);
             using (var scope = site.Services.CreateScope())
             {
                 var products = (clsProduct)scope.ServiceProvider.GetRequiredService<IProduct>();
@@ -71,16 +71,18 @@ namespace ObveNia.Tests
             var lines = Lines(await client.GetStringAsync($"/NhapHang/NhapHangEdit?idOrder={orderId}"));
             Assert.Equal(2, lines.Count);
             Assert.Equal("31/12/2027", (string)lines[0]["expiry"]);
+            Assert.Equal(1200, (double)lines[0]["price"]);
+            Assert.Equal(3240, (double)lines[0]["thanhTien"]);
             lines.RemoveAt(1);
             lines[0]["quantity"] = 4;
             await Save(orderId, lines);
-            Assert.Matches($"<td>{orderId}</td>(?:\\s*<td>[^<]*</td>){{4}}\\s*<td>4,400</td>", WebUtility.HtmlDecode(await client.GetStringAsync("/NhapHang")));
+            Assert.Matches($"<td>{orderId}</td>(?:\\s*<td>[^<]*</td>){{4}}\\s*<td>4,320</td>", WebUtility.HtmlDecode(await client.GetStringAsync("/NhapHang")));
 
             var copy = await client.GetStringAsync($"/NhapHang/NhapHangCopy?idOrder={orderId}");
             Assert.Contains("<input type=\"hidden\" id=\"order_id\" />", copy);
             Assert.Equal(4, (double)Lines(copy)[0]["quantity"]);
             await Save("", Lines(copy));
-            Assert.Equal(2, Regex.Matches(await client.GetStringAsync("/NhapHang"), "<td>4,400</td>").Count);
+            Assert.Equal(2, Regex.Matches(await client.GetStringAsync("/NhapHang"), "<td>4,320</td>").Count);
 
             var detail = WebUtility.HtmlDecode(await client.GetStringAsync($"/NhapHang/_ViewDetail?idOrder={orderId}"));
             Assert.Contains("Sản phẩm NH_A", detail);
@@ -88,9 +90,9 @@ namespace ObveNia.Tests
         }
 
         [Fact]
-        public void TinhTienAddsThePercent()
+        public void TinhTienTakesOffTheDiscount()
         {
-            Assert.Equal(220, Common.TinhTien(2, 100, 10));
+            Assert.Equal(180, Common.TinhTien(2, 100, 10));
         }
 
         [Fact]

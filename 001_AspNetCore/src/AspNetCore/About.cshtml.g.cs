@@ -22,7 +22,7 @@ namespace AspNetCore
             WriteLiteral("\r\n");
 #line 3 "/Views/Home/About.cshtml"
   
-    ViewData["Title"] = "Contact";
+    ViewData["Title"] = "About";
     Layout = "~/Views/Shared/_Layout.cshtml";
 
 #line default

@@ -108,12 +108,12 @@ namespace Process
         }
 
         /// <summary>
-        /// Adds a percentage, unlike TinhPhanTram: a quantity of 2 at a price of 100 with 10
-        /// percent gives 220.
+        /// Takes the discount percent off the price, as TinhPhanTram does: a quantity of 2 at a
+        /// price of 100 with 10 percent gives 180.
         /// </summary>
         public static double TinhTien(double quantity, double price = 0, double percent = 0)
         {
-            return quantity * (price * percent / 100 + price);
+            return quantity * TinhPhanTram(price, percent);
         }
     }
 }

@@ -62,6 +62,12 @@ namespace Process
             // The extension comes from the client's file name; a name without a dot gives the
             // whole name as the extension.
             string extension = Path.GetFileName(image.FileName).Split(".").Last();
+            // Only an image extension is stored, so that no page or script is served from the
+            // site; the old image stays.
+            if (!new[] { "png", "jpg", "jpeg", "gif", "bmp", "webp" }.Contains(extension.ToLowerInvariant()))
+            {
+                throw new ArgumentException("Chỉ nhận tệp ảnh (png, jpg, jpeg, gif, bmp, webp).");
+            }
             DirectoryInfo directory = new DirectoryInfo(path);
             if (!directory.Exists)
             {

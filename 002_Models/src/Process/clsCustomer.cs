@@ -43,7 +43,7 @@ namespace Process
                 // The id is built from the current local time to hundredths of a second, so two
                 // inserts within the same hundredth get the same key and the second SaveChanges
                 // fails.
-                customer.id = DateTime.Now.ToString("ddMMyyyyhhmmssff");
+                customer.id = DateTime.Now.ToString("ddMMyyyyHHmmssff");
             }
             _db.Customers.Add(customer);
             _db.SaveChanges();
@@ -102,7 +102,7 @@ namespace Process
         {
             // The id is prefixed with the type, as in "type_" plus the timestamp, and nothing is
             // saved here.
-            var id = DateTime.Now.ToString("ddMMyyyyhhmmssff");
+            var id = DateTime.Now.ToString("ddMMyyyyHHmmssff");
             Customer item = new Customer
             {
                 id = type + "_" + id,

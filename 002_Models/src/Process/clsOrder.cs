@@ -80,27 +80,17 @@ namespace Process
 
         public double TongTienDonHang(string idOrder)
         {
-            string price_type = "";
             double tien = 0;
             // First throws here for an unknown id rather than returning 0.
             Order order = _db.Orders.Where(x => x.id == idOrder).First();
             if (order != null)
             {
-                if (order.type == GetNameOrderType(OrderType.NhapHang))
-                {
-                    // Only stock-in orders get a price type; for any other order the empty type
-                    // matches no price and First throws.
-                    price_type = GetNamePriceType(PriceType.GiaNhap);
-                }
                 var ordersProduct = _db.OrderProducts.Include(x => x.product).Include(x => x.product.prices)
                     .Where(x => x.orderid == idOrder).ToList();
                 foreach (var item in ordersProduct)
                 {
-                    // The first price of that type is used, soft-deleted ones included, not the
-                    // line's own stored price.
-                    var price = item.product.prices.Where(x => x.type == price_type).First();
-                    // Each line adds TinhTien of quantity, price value and discount percent.
-                    tien += Common.TinhTien(item.quantity, price.value, price.percent);
+                    // Each line adds TinhTien of its own quantity, stored price and discount percent.
+                    tien += Common.TinhTien(item.quantity, item.price, item.percent);
                 }
             }
             return tien;
@@ -108,8 +98,7 @@ namespace Process
 
         public Order OrderLast(string idCustomer)
         {
-            // Without an ordering, which of the customer's orders comes back is not fixed.
-            var item = _db.Orders.Where(x => x.customer.id == idCustomer).FirstOrDefault();
+            var item = _db.Orders.Where(x => x.customer.id == idCustomer).OrderByDescending(x => x.createdAt).FirstOrDefault();
             return item;
         }
         public double TongTienTheoKhachHang(string idCustomer, OrderType type)
@@ -128,7 +117,7 @@ namespace Process
         {
             Order oOrder = new Order();
             // A generated id looks like "type_" plus the local timestamp; a given id is kept.
-            oOrder.id = string.IsNullOrEmpty(id) ? GetNameOrderType(type) + "_" + DateTime.Now.ToString("ddMMyyyyhhmmssff") : id;
+            oOrder.id = string.IsNullOrEmpty(id) ? GetNameOrderType(type) + "_" + DateTime.Now.ToString("ddMMyyyyHHmmssff") : id;
             oOrder.type = GetNameOrderType(type);
             // Find returns null for an unknown customer, leaving the order without one.
             oOrder.customer = _db.Customers.Find(new object[] {idCustomer});

@@ -83,7 +83,7 @@ namespace Process
                     }
 
                     // The order is committed before its lines are replaced, so a failure below
-                    // leaves the order saved with its old lines removed or partly written.
+                    // rolls back the lines alone and leaves the order saved.
                     dbContextTransaction.Commit();
                 }
                 catch (Exception e)

@@ -67,9 +67,9 @@ namespace Process
             if (string.IsNullOrEmpty(product.id))
             {
                 // Id built from the current time to hundredths of a second, for example
-                // 05032021093015 followed by 42; two inserts in the same hundredth get the same
-                // key, and "hh" is a 12-hour clock, so morning and evening times can also repeat.
-                product.id = DateTime.Now.ToString("ddMMyyyyhhmmssff");
+                // 05032021213015 followed by 42; two inserts in the same hundredth get the same
+                // key.
+                product.id = DateTime.Now.ToString("ddMMyyyyHHmmssff");
             }
             // Producer is looked up only when an id was given; an empty id keeps the posted object
             // as it is.
@@ -188,9 +188,8 @@ namespace Process
         /// <returns>Danh sách sản phẩm</returns>
         public List<Product> Search(string pre)
         {
-            // Matches the text anywhere in the id or the name, and soft-deleted products are
-            // included too.
-            var products = _db.Products.Include(x => x.prices).Where(x => x.id.Contains(pre) || x.name.Contains(pre)).ToList();
+            // Matches the text anywhere in the id or the name, soft-deleted products left out.
+            var products = _db.Products.Include(x => x.prices).Where(x => x.deletedAt.Equals(DateTime.MinValue)).Where(x => x.id.Contains(pre) || x.name.Contains(pre)).ToList();
             return products;
         }
 

@@ -39,18 +39,17 @@ namespace Models.Views
             foreach (OrderProduct item in listOrderProducts)
             {
                 Product product = customer._db.Products.Include(x => x.prices).Where(x => x.id == item.productid ).First();
-                Price price = product.prices.Where(x => x.type == Common.GetNamePriceType(PriceType.GiaNhap)).First();
 
                 products.Add(new ViewModelOrderProductInput()
                 {
                     name = product.name,
                     id = product.id,
                     quantity = item.quantity,
-                    price = price.value,
-                    percent = price.percent,
+                    price = item.price,
+                    percent = item.percent,
                     unit = item.product.unit,
                     expiry = item.expiry == DateTime.MinValue ? "" : item.expiry.ToString("dd/MM/yyyy") ,
-                    thanhTien = item.quantity * (price.value + (price.value * price.percent / 100))
+                    thanhTien = Common.TinhTien(item.quantity, item.price, item.percent)
                 });
             }
 

@@ -54,12 +54,16 @@ namespace ObveNia.Areas.Admin.Controllers
                     ManagerImage imageManager = new ManagerImage(CommonImage.rootProduct);
                     imageManager.SaveImage(model.product.id, model.image);
                 }
+                return RedirectToAction("Index");
             }
             catch (Exception ex)
             {
-                _clsProduct._db.Database.RollbackTransaction();
+                _clsProduct._db.Database.CurrentTransaction?.Rollback();
+                ModelState.AddModelError("", ex.Message);
             }
-            return RedirectToAction("Index");
+            model.InitCategorys(_clsMenu);
+            model.InitProducer(_clsCustomer);
+            return View(model);
         }
         public ActionResult Edit(string idProduct)
         {
@@ -98,7 +102,8 @@ namespace ObveNia.Areas.Admin.Controllers
             }
             catch (Exception ex)
             {
-                _clsProduct._db.Database.RollbackTransaction();
+                _clsProduct._db.Database.CurrentTransaction?.Rollback();
+                ModelState.AddModelError("", ex.Message);
             }
             model.InitCategorys(_clsMenu);
             model.InitProducer(_clsCustomer);
@@ -147,7 +152,8 @@ namespace ObveNia.Areas.Admin.Controllers
             }
             catch (Exception ex)
             {
-                _clsProduct._db.Database.RollbackTransaction();
+                _clsProduct._db.Database.CurrentTransaction?.Rollback();
+                ModelState.AddModelError("", ex.Message);
             }
             model.InitCategorys(_clsMenu);
             model.InitProducer(_clsCustomer);
