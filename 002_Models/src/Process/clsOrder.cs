@@ -85,8 +85,7 @@ namespace Process
             Order order = _db.Orders.Where(x => x.id == idOrder).First();
             if (order != null)
             {
-                var ordersProduct = _db.OrderProducts.Include(x => x.product).Include(x => x.product.prices)
-                    .Where(x => x.orderid == idOrder).ToList();
+                var ordersProduct = _db.OrderProducts.Where(x => x.orderid == idOrder).ToList();
                 foreach (var item in ordersProduct)
                 {
                     // Each line adds TinhTien of its own quantity, stored price and discount percent.

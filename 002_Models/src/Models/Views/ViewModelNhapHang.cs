@@ -38,7 +38,7 @@ namespace Models.Views
             List<OrderProduct> listOrderProducts = customer._db.OrderProducts.Where(x => x.orderid == idOrder).OrderBy(x=>x.createdAt).ToList();
             foreach (OrderProduct item in listOrderProducts)
             {
-                Product product = customer._db.Products.Include(x => x.prices).Where(x => x.id == item.productid ).First();
+                Product product = customer._db.Products.Where(x => x.id == item.productid ).First();
 
                 products.Add(new ViewModelOrderProductInput()
                 {
