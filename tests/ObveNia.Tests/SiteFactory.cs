@@ -24,11 +24,11 @@ namespace ObveNia.Tests
         public SiteFactory()
         {
             var source = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(source, "002_Models")))
+            while (!Directory.Exists(Path.Combine(source, "src", "ObveNia", "wwwroot")))
             {
                 source = Path.GetDirectoryName(source);
             }
-            Copy(Path.Combine(source, "002_Models", "src", "ObveNia", "wwwroot"), Path.Combine(Root, "wwwroot"));
+            Copy(Path.Combine(source, "src", "ObveNia", "wwwroot"), Path.Combine(Root, "wwwroot"));
             Directory.SetCurrentDirectory(Root);
             Environment.SetEnvironmentVariable("ASPNETCORE_TEST_CONTENTROOT_OBVENIA", Root);
         }
