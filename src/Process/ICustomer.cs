@@ -2,14 +2,6 @@ using System.Collections.Generic;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Models;
 
-namespace Models
-{
-    public enum CustomerType
-    {
-        ChuaXacDinh, KhachHang, NhaCungCap, NhaSanXuat
-    }
-}
-
 namespace Process
 {
     public interface ICustomer

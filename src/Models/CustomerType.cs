@@ -1,0 +1,7 @@
+namespace Models
+{
+    public enum CustomerType
+    {
+        ChuaXacDinh, KhachHang, NhaCungCap, NhaSanXuat
+    }
+}
