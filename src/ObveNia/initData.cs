@@ -9,21 +9,21 @@ namespace ObveNia
     {
         public void init(string rootPath)
         {
-            XmlDocument tmp = new XmlDocument();
-            tmp.XmlResolver = null;
-            tmp.Load(System.IO.Path.Combine(rootPath, "Input.xml"));
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.Load(System.IO.Path.Combine(rootPath, "Input.xml"));
             XmlElement xml;
 
-            xml = tmp["dravivio"]["common"];
+            xml = doc["dravivio"]["common"];
             InfoCommon.Init(xml);
 
-            xml = tmp["dravivio"]["email"];
+            xml = doc["dravivio"]["email"];
             InfoEmail.Init(xml);
 
-            xml = tmp["dravivio"]["google"];
+            xml = doc["dravivio"]["google"];
             InfoGoogle.Init(xml);
 
-            xml = tmp["dravivio"]["facebook"];
+            xml = doc["dravivio"]["facebook"];
             InfoFacebook.Init(xml);
         }
     }
