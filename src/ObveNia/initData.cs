@@ -12,19 +12,10 @@ namespace ObveNia
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(System.IO.Path.Combine(rootPath, "Input.xml"));
-            XmlElement xml;
-
-            xml = doc["dravivio"]["common"];
-            InfoCommon.Init(xml);
-
-            xml = doc["dravivio"]["email"];
-            InfoEmail.Init(xml);
-
-            xml = doc["dravivio"]["google"];
-            InfoGoogle.Init(xml);
-
-            xml = doc["dravivio"]["facebook"];
-            InfoFacebook.Init(xml);
+            InfoCommon.Init(doc["dravivio"]["common"]);
+            InfoEmail.Init(doc["dravivio"]["email"]);
+            InfoGoogle.Init(doc["dravivio"]["google"]);
+            InfoFacebook.Init(doc["dravivio"]["facebook"]);
         }
     }
 

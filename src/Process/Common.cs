@@ -65,9 +65,7 @@ namespace Process
         /// <returns>Giá trị đã trừ %</returns>
         public static double TinhPhanTram(double value, double percent = 0)
         {
-            var result = value - (value * percent / 100);
-
-            return result;
+            return value - (value * percent / 100);
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace Process
             List<Customer> lists = _db.Customers.Where(x => x.type == type_name).ToList();
             foreach (var item in lists)
             {
-                SelectListItem oSelectListItem = new SelectListItem(item.name, item.id);
-                select_list.Add(oSelectListItem);
+                select_list.Add(new SelectListItem(item.name, item.id));
             }
             return select_list;
         }
@@ -53,8 +52,7 @@ namespace Process
         {
             // Only an id already in the table is updated; an unknown id is returned unchanged
             // without saving.
-            bool isexit = _db.Customers.Any(x => x.id == customer.id);
-            if (isexit)
+            if (_db.Customers.Any(x => x.id == customer.id))
             {
                 _db.Entry(customer).State = EntityState.Modified;
                 _db.SaveChanges();
@@ -64,18 +62,16 @@ namespace Process
 
         public Customer InitCustomer(CustomerType type)
         {
-            Customer item = new Customer
+            return new Customer
             {
                 type = GetNameCustomerType(type)
             };
-            return item;
         }
 
         public List<Customer> GetLists(CustomerType type)
         {
             string type_name = GetNameCustomerType(type);
-            var lists = _db.Customers.Where(x => x.type == type_name).ToList();
-            return lists;
+            return _db.Customers.Where(x => x.type == type_name).ToList();
         }
 
         /// <summary>
@@ -90,32 +86,26 @@ namespace Process
 
         public Customer Init(CustomerType type)
         {
-            Customer item = new Customer
+            return new Customer
             {
                 type = GetNameCustomerType(type)
             };
-
-            return item;
         }
 
         public Customer Init(string type)
         {
             // The id is prefixed with the type, as in "type_" plus the timestamp, and nothing is
             // saved here.
-            var id = DateTime.Now.ToString("ddMMyyyyHHmmssff");
-            Customer item = new Customer
+            return new Customer
             {
-                id = type + "_" + id,
+                id = type + "_" + DateTime.Now.ToString("ddMMyyyyHHmmssff"),
                 type = type
             };
-
-            return item;
         }
 
         public Customer Get(string id)
         {
-            var item = _db.Customers.Where(x => x.id == id).FirstOrDefault();
-            return item;
+            return _db.Customers.Where(x => x.id == id).FirstOrDefault();
         }
     }
 }

@@ -38,14 +38,12 @@ namespace Process
 
         public Menu GetMenu(int id)
         {
-            var item = _db.Menus.Where(x => x.id == id).FirstOrDefault();
-            return item;
+            return _db.Menus.Where(x => x.id == id).FirstOrDefault();
         }
 
         public List<Menu> getMenuParents()
         {
-            var lists = _db.Menus.Where(x => x.parent == 0).ToList();
-            return lists;
+            return _db.Menus.Where(x => x.parent == 0).ToList();
         }
 
         public Menu Insert(Menu menu)

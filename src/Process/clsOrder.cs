@@ -97,8 +97,7 @@ namespace Process
 
         public Order OrderLast(string idCustomer)
         {
-            var item = _db.Orders.Where(x => x.customer.id == idCustomer).OrderByDescending(x => x.createdAt).FirstOrDefault();
-            return item;
+            return _db.Orders.Where(x => x.customer.id == idCustomer).OrderByDescending(x => x.createdAt).FirstOrDefault();
         }
         public double TongTienTheoKhachHang(string idCustomer, OrderType type)
         {

@@ -43,9 +43,8 @@ namespace Process
         {
             var name = Enum.GetName(typeof(PriceType), type);
             // Soft-deleted prices are not filtered out, so an old deleted price may be returned.
-            var item = _db.Prices.Where(x => x.type == name && x.productid == idProduct)
+            return _db.Prices.Where(x => x.type == name && x.productid == idProduct)
                 .FirstOrDefault();
-            return item;
         }
 
         public Price Insert(Price price)

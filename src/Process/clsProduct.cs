@@ -133,11 +133,10 @@ namespace Process
         /// <returns>Thông tin sản phẩm</returns>
         public Product GetProduct(string idProduct)
         {
-            Product products = _db.Products.Include(x => x.menu)
+            return _db.Products.Include(x => x.menu)
                 .Include(x => x.producer)
                 .Where(x => x.deletedAt.Equals(DateTime.MinValue))
                 .Where(x => x.id == idProduct).FirstOrDefault();
-            return products;
         }
 
         /// <summary>
@@ -189,8 +188,7 @@ namespace Process
         public List<Product> Search(string pre)
         {
             // Matches the text anywhere in the id or the name, soft-deleted products left out.
-            var products = _db.Products.Include(x => x.prices).Where(x => x.deletedAt.Equals(DateTime.MinValue)).Where(x => x.id.Contains(pre) || x.name.Contains(pre)).ToList();
-            return products;
+            return _db.Products.Include(x => x.prices).Where(x => x.deletedAt.Equals(DateTime.MinValue)).Where(x => x.id.Contains(pre) || x.name.Contains(pre)).ToList();
         }
 
         /// <summary>
@@ -199,8 +197,7 @@ namespace Process
         public List<ViewModelProduct> GetBestSales()
         {
             var list = new List<ViewModelProduct>();
-            List<Product> products = null;
-            products = _db.Products.Where(x => x.deletedAt.Equals(DateTime.MinValue)).Where(x => x.isSale == true).ToList();
+            List<Product> products = _db.Products.Where(x => x.deletedAt.Equals(DateTime.MinValue)).Where(x => x.isSale == true).ToList();
             foreach (var item in products)
             {
                 list.Add(new ViewModelProduct(_clsPrice, this, item.id));

@@ -27,13 +27,9 @@ namespace Models.Views
         public List<ModelMultiLevelMenu> Categorys { get; set; }
         public ViewModelProduct()
         {
-            Price _gianhap = new Price();
-            _gianhap.type = Enum.GetName(typeof(PriceType), PriceType.GiaNhap);
-            this.giaNhap = _gianhap;
+            this.giaNhap = new Price { type = Enum.GetName(typeof(PriceType), PriceType.GiaNhap) };
 
-            Price _giaban = new Price();
-            _giaban.type = Enum.GetName(typeof(PriceType), PriceType.GiaBanLe);
-            this.giaBanLe = _giaban;
+            this.giaBanLe = new Price { type = Enum.GetName(typeof(PriceType), PriceType.GiaBanLe) };
 
             this.soLuongTon = 0;
         }

@@ -31,8 +31,7 @@ namespace ObveNia.Areas.Admin.Controllers
         // GET: MenuController/Create
         public ActionResult Create()
         {
-            List<ModelMultiLevelMenu> listMenu = _menu.MultiLevelMenu(0);
-            ViewData["listMenu"] = listMenu;
+            ViewData["listMenu"] = _menu.MultiLevelMenu(0);
             return View();
         }
 

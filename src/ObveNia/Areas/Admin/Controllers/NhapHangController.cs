@@ -59,7 +59,7 @@ namespace ObveNia.Areas.Admin.Controllers
         }
         private ViewModelNhapHang InitNhapHang(string idOrder)
         {
-            ViewModelNhapHang viewModel = new ViewModelNhapHang();
+            ViewModelNhapHang viewModel;
             if (string.IsNullOrEmpty(idOrder))
             {
                 viewModel = new ViewModelNhapHang(clsCustomer);
