@@ -16,20 +16,12 @@ namespace Process
         public void Delete(string product_id, PriceType type)
         {
             var type_Name = Enum.GetName(typeof(PriceType), type);
-            try
-            {
-                // Only the live price has deletedAt at MinValue; it is soft-deleted by stamping
-                // the current time. No live price makes First throw, and the exception is
-                // rethrown.
-                Price item = _db.Prices.Where(x =>  x.productid == product_id && x.type == type_Name && x.deletedAt.Equals(DateTime.MinValue)).First();
-                item.deletedAt = DateTime.Now;
-                _db.Entry(item).State = EntityState.Modified;
-                _db.SaveChanges();
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            // Only the live price has deletedAt at MinValue; it is soft-deleted by stamping the
+            // current time. No live price makes First throw.
+            Price item = _db.Prices.Where(x =>  x.productid == product_id && x.type == type_Name && x.deletedAt.Equals(DateTime.MinValue)).First();
+            item.deletedAt = DateTime.Now;
+            _db.Entry(item).State = EntityState.Modified;
+            _db.SaveChanges();
         }
 
         public Price Edit(Price price)
@@ -49,15 +41,8 @@ namespace Process
 
         public Price Insert(Price price)
         {
-            try
-            {
-                _db.Prices.Add(price);
-                _db.SaveChanges();
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            _db.Prices.Add(price);
+            _db.SaveChanges();
             return price;
         }
     }
