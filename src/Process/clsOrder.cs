@@ -10,11 +10,9 @@ namespace Process
 {
     public class clsOrder : Common, IOrder
     {
-        private clsProduct _clsProduct;
-        public clsOrder(ApplicationDbContext db, IProduct product) : base(db)
+        public clsOrder(ApplicationDbContext db) : base(db)
         {
-            // The cast throws if another IProduct implementation is injected.
-            _clsProduct = (clsProduct)product;
+
         }
 
         public Order Insert(Order order)

@@ -12,12 +12,10 @@ namespace ObveNia.ViewComponents
     {
         clsProduct clsProduct;
         clsMenu clsMenu;
-        ManagerImage ManagerImage;
-        public CategoryProduct(IProduct product, IMenu menu, IManagerImage managerImage)
+        public CategoryProduct(IProduct product, IMenu menu)
         {
             clsProduct = (clsProduct)product;
             clsMenu = (clsMenu)menu;
-            ManagerImage = (ManagerImage)managerImage;
         }
         public IViewComponentResult Invoke(int idMenu = 1)
         {
