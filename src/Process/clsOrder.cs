@@ -46,8 +46,7 @@ namespace Process
                 item = _db.Orders.Where(x => x.id == idOrder).First();
                 if (item != null)
                 {
-                    // Lines are loaded with products and their prices so totals can read prices
-                    // without further queries.
+                    // Lines are loaded with their products and the products' prices.
                     item.orderProducts = _db.OrderProducts.Include(x => x.product).Include(x=> x.product.prices).Where(x => x.order.id == idOrder).ToList();
                 }
                 return item;
