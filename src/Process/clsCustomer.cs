@@ -62,10 +62,7 @@ namespace Process
 
         public Customer InitCustomer(CustomerType type)
         {
-            return new Customer
-            {
-                type = GetNameCustomerType(type)
-            };
+            return Init(type);
         }
 
         public List<Customer> GetLists(CustomerType type)
